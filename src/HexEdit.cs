@@ -60,12 +60,12 @@ namespace MifareOneSample
             byte[] bytes = new byte[str.Length / 2];
             char cTmp;
             byte hiByte=0, loByte=0;
-            for (int i = 0; i < str.Length; i++)
+            for (int i = 0; i < bytes.Length * 2; i++)
             {
                 cTmp = str[i];
                 // Even indexes supply the high nibble, odd indexes the low nibble; the byte is
-                // rewritten after each character, so for odd-length input the trailing character
-                // is dropped because i / 2 would be past the array.
+                // rewritten after each character; the loop stops at the array's end, so for
+                // odd-length input the trailing character is dropped.
                 if ((i + 1) % 2 != 0)
                     hiByte = (byte)(ASCIIToHex(cTmp) << 4);
                 else

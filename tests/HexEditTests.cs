@@ -36,5 +36,11 @@ namespace MifareOneSample
         {
             Assert.Equal(new byte[] { 0x00, 0x10 }, HexEdit.HexToBytes("zz1g"));
         }
+
+        [Fact]
+        public void DropsTheTrailingCharacterOfOddLengthText()
+        {
+            Assert.Equal(new byte[] { 0xAB }, HexEdit.HexToBytes("ABC"));
+        }
     }
 }
