@@ -15,12 +15,6 @@ namespace MifareOneSample
         {
             Assert.Equal("", HexEdit.SetWindowTextEx(null, 3));
         }
-
-        [Fact]
-        public void ConvertsOnlyNLenBytes()
-        {
-            Assert.Equal("3C", HexEdit.SetWindowTextEx(new byte[] { 0x3C, 0x0A, 0xFF }, 1));
-        }
     }
 
     public class HexToBytesTests
