@@ -27,11 +27,9 @@ namespace MifareOneSample
              }
         }
 
-        public static short MAKEWORD(byte hiByte, byte loByte)
+        public static short MAKEWORD(byte loByte, byte hiByte)
         {
-            // Despite the parameter names, hiByte lands in the low 8 bits and loByte in the high 8
-            // bits; SetWindowTextEx relies on this order.
-            return (short)( (byte)(hiByte & 0xFF)    |    (short)((byte)(loByte & 0xFF)<<8 )  );
+            return (short)(loByte | (hiByte << 8));
         }
 
         public static short SetHexToAscII(byte szHex)
