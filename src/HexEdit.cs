@@ -34,7 +34,6 @@ namespace MifareOneSample
 
         public static short SetHexToAscII(byte szHex)
         {
-            short wHex;
             byte loByte = (byte)(szHex & 0x0F);
             byte hiByte = (byte)((szHex&0xF0) >> 4);
             byte loChar;
@@ -49,8 +48,7 @@ namespace MifareOneSample
             else
                 hiChar = ((byte)(hiByte +0x30));
 
-            wHex = MAKEWORD(hiChar,loChar);
-            return wHex;
+            return MAKEWORD(hiChar,loChar);
         }
 
         public static byte[] HexToBytes(string str)
